@@ -80,6 +80,28 @@ namespace Selector.Classes
             }
             return search;
         }
+
+        /// <summary>
+        /// Загружает из БД коэффициенты K1..K3 препаратов для указанного пола
+        /// </summary>
+        public static PfreeTableItem[] LoadPfTable(byte sex)
+        {
+            var search = new List<PfreeTableItem>();
+
+            using (var con = Db.AppDataConnection)
+            {
+                var command = con.CreateCommand();
+                command.CommandText =
+                    @"SELECT ""process_id"", ""k1"", ""k2"", ""k3"" FROM ""PfreeTable"" WHERE ""sex""=@sex";
+                command.Parameters.AddWithValue("@sex", sex);
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        search.Add(new PfreeTableItem(reader.GetGuid(0), reader.GetDouble(1), reader.GetDouble(2), reader.GetDouble(3)));
+                    }
+            }
+            return search.ToArray();
+        }
         #endregion
 
         #region Вспомогательные методы
