@@ -1,6 +1,7 @@
 namespace Selector.LanguageService {
     using System.Runtime.Serialization;
     using System;
+    using System.Linq;
 
     [System.Runtime.Serialization.DataContractAttribute(Name="Directory", Namespace="http://schemas.datacontract.org/2004/07/CyvotroLanguageWCF")]
     [System.SerializableAttribute()]
@@ -63,7 +64,17 @@ namespace Selector.LanguageService {
     
     public partial class InfoServiceClient : System.ServiceModel.ClientBase<Selector.LanguageService.IInfoService> {
         
-        public InfoServiceClient() {
+        private const string EndpointName = "BasicHttpBinding_IInfoService";
+        
+        // The binding and address of the configured endpoint, taken by name: Mono cannot resolve the
+        // endpoint's contract name while this assembly's WPF types are unloadable, as under the tests.
+        public InfoServiceClient() : 
+                base(new System.ServiceModel.BasicHttpBinding(EndpointName), ConfiguredAddress()) {
+        }
+        
+        private static System.ServiceModel.EndpointAddress ConfiguredAddress() {
+            var client = (System.ServiceModel.Configuration.ClientSection)System.Configuration.ConfigurationManager.GetSection("system.serviceModel/client");
+            return new System.ServiceModel.EndpointAddress(client.Endpoints.Cast<System.ServiceModel.Configuration.ChannelEndpointElement>().First(e => e.Name == EndpointName).Address);
         }
         
         public Selector.LanguageService.Language[] GetLanguageList() {
