@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -6,12 +7,24 @@ using System.Text;
 using Selector.Classes;
 using Selector.LanguageService;
 using Xunit;
+using Xunit.Abstractions;
 
-// LanguageServiceInstanse and FtdiDevice keep static state: no two tests run at once.
+// LanguageServiceInstanse and FtdiDevice keep static state: no two tests run at once. Under Mono,
+// once the WCF tests have run, the configuration system is System.Web's and the connection strings
+// are gone: the database tests run first (classes in the order of their names).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("Selector.Tests.CollectionsByName", "Selector.Tests")]
 
 namespace Selector.Tests
 {
+    public class CollectionsByName : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+        }
+    }
+
     /// <summary>
     /// Writes a language pack where LanguageServiceInstanse reads it, as the program stores it:
     /// the XML that DownloadLanguage builds, EncryptFileData's layout under GetMachineId(), behind
