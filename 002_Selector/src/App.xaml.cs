@@ -123,7 +123,7 @@ namespace Selector
             {
                 System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
 
-                var reply = ping.Send(IPAddress.Parse("8.8.8.8"), 5000);
+                var reply = ping.Send(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["InternetCheckAddress"]), 5000);
 
                 if(reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     return true;

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Collections.ObjectModel;
 using Selector.Classes;
@@ -24,7 +25,10 @@ namespace Selector
 
         private void LoadStorageList()
         {
-
+            foreach (var medicine in DbLess.LoadProcessList(new[] { new Guid("5A7C9590-15D1-4564-AA79-69005F47BC6E") }).Values)
+            {
+                GardanexList.Add(medicine);
+            }
         }
 
         private void Exit_OnClick(object sender, RoutedEventArgs e)

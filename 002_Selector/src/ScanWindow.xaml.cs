@@ -206,7 +206,11 @@ namespace Selector
             ScanListStoryboard.Stop();
             GradientStoryboard.Stop();
             var now = DateTime.Now;
-            // Makes sure the patient's Gardanex list exists before entries are appended to it.
+            // Makes sure the patient's lists exist before entries are appended to them.
+            if (!DbLess.ProcessData.ContainsKey(Patient.Id))
+            {
+                DbLess.ProcessData.Add(Patient.Id, new List<object[]>());
+            }
             if (!DbLess.GardanexData.ContainsKey(Patient.Id))
             {
                 DbLess.GardanexData.Add(Patient.Id, new List<object[]>());
@@ -218,6 +222,7 @@ namespace Selector
             foreach (var medicine in m_processList)
             {
                 SelectorScanProcess.Create(Patient.Id, medicine.Value.GroupId, medicine.Value.Id, medicine.Value.KOD, now);
+                DbLess.ProcessData[Patient.Id].Add(new object[]{Patient.Id, medicine.Value.Id, medicine.Value.KOD, now});
             }
             foreach (var medicine in m_gardanexList)
             {
@@ -799,10 +804,10 @@ namespace Selector
             var KTime = 8 * 60 - (12 * 60 - (current.Hour * 60 + current.Minute));
             var KPogoda = (current.Hour + 3) / ((current.Hour - 5) + 0.1);
 
-            foreach (var meridian in Meridian.GetList(Patient.Sex))
+            foreach (var meridian in DbLess.LoadMeridianList(Patient.Sex))
             {
                 double[] graph = null;
-                var meridianOrganList = meridian.GetOrganList();
+                var meridianOrganList = DbLess.LoadMeridianOrganList(meridian.Id);
                 foreach (var organ in organList)
                 {
                     if (meridianOrganList.Contains(organ.Id))
@@ -906,7 +911,7 @@ namespace Selector
         }
         /// <summary>
         /// Sector order and colours differ by sex. Each list must hold the twelve meridian ids that
-        /// Meridian.GetList returns for that sex.
+        /// DbLess.LoadMeridianList returns for that sex.
         /// </summary>
         private Guid[] GetMeridianOrder()
         {

@@ -129,6 +129,17 @@ namespace Selector.Tests
         }
 
         [Fact]
+        public void OrgansOfEachSexLieOnItsMeridians()
+        {
+            // The scan's meridian pie averages, for each meridian of the client's sex, the organs on it.
+            foreach (byte sex in new byte[] { 1, 2 })
+            {
+                var onMeridians = DbLess.LoadMeridianList(sex).SelectMany(m => DbLess.LoadMeridianOrganList(m.Id)).ToList();
+                Assert.All(DbLess.LoadOrganList(sex), o => Assert.Contains(o.Id, onMeridians));
+            }
+        }
+
+        [Fact]
         public void GraphBytesRoundTrip()
         {
             var graph = new[] { 0.5, -1.25, 3.0e10, double.Epsilon };
