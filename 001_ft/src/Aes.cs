@@ -15,7 +15,7 @@ namespace ft
         {
             using (var sha = SHA256.Create())
             {
-                return sha.ComputeHash(initData.Concat(secretData).Concat(salt ?? new byte[0]).Concat(defaultSalt).ToArray());
+                return sha.ComputeHash(initData.Concat(secretData).Concat(salt).Concat(defaultSalt).ToArray());
             }
         }
 
