@@ -40,8 +40,6 @@ namespace FTD2XX_NET
 
         public FT_STATUS GetDeviceList(FT_DEVICE_INFO_NODE[] devicelist)
         {
-            if (devicelist.Length < 1)
-                return FT_STATUS.FT_IO_ERROR;
             devicelist[0] = new FT_DEVICE_INFO_NODE { Description = DeviceDescription, LocId = DeviceLocId };
             return FT_STATUS.FT_OK;
         }
