@@ -81,6 +81,8 @@ namespace Selector
 
         private void Application_Startup(object sender, StartupEventArgs e)
         {           
+            // The wait and update windows shown here must not end the program when they close.
+            ShutdownMode = ShutdownMode.OnExplicitShutdown;
             var deviceSerial = InitDevice();            
             if (String.IsNullOrEmpty(deviceSerial))
             {
@@ -104,6 +106,7 @@ namespace Selector
                 }
 
 
+                ShutdownMode = ShutdownMode.OnLastWindowClose;
                 this.StartupUri = new Uri("WelcomeWindow.xaml", UriKind.Relative);
             }
 
