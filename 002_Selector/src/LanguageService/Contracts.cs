@@ -1,6 +1,4 @@
 namespace Selector.LanguageService {
-    using System.Runtime.Serialization;
-    using System;
     using System.Linq;
 
     [System.Runtime.Serialization.DataContractAttribute(Name="Directory", Namespace="http://schemas.datacontract.org/2004/07/CyvotroLanguageWCF")]
