@@ -50,6 +50,14 @@ namespace Selector.Tests
         }
 
         [Fact]
+        public void DirectoryListStaysOnTheSecondCall()
+        {
+            var first = LanguageServiceInstanse.GetDirectoryList();
+            Assert.Contains(first, d => d.Id == LanguageServiceInstanse.DirectoryIdOrgan);
+            Assert.Equal(first, LanguageServiceInstanse.GetDirectoryList());
+        }
+
+        [Fact]
         public void ClientDownloadsTheDefaultPack()
         {
             var client = new InfoServiceClient();
@@ -67,6 +75,9 @@ namespace Selector.Tests
             Assert.Equal(DefaultId, LanguageServiceInstanse.CurrentID);
             Assert.Equal("Srdce", LanguageServiceInstanse.GetOrganNameString(Heart));
             Assert.Equal("Přípravek 203", LanguageServiceInstanse.GetMedicineNameString(new Guid("1d2f6a10-5b0c-4c59-9a01-000000000203")));
+            var hypertension = new Guid("7c1e5b2a-3d4f-4a6b-8c9d-0e1f2a3b4c01");
+            Assert.Equal("Hypertenze", LanguageServiceInstanse.GetDiagnosisNameString(hypertension));
+            Assert.Equal("Vysoký krevní tlak", LanguageServiceInstanse.GetDiagnosisDescriptionString(hypertension));
             Assert.Equal("Srdce (C)", LanguageServiceInstanse.GetMeridianString(new Guid("CAA869F5-5BD3-40D2-ABC3-0958471C6B77")));
             Assert.Equal(new[] { "P1", "Zhongfu" }, LanguageServiceInstanse.GetMeridianPointString(new Guid("3f0a1c5e-7d41-4b8e-9c2f-5a6b7c8d9e01")));
             Assert.Equal(string.Empty, LanguageServiceInstanse.GetOrganNameString(Guid.Empty));

@@ -140,7 +140,7 @@ namespace Selector.Classes
                 DirectoryList = client.GetDirectoryList();
                 client.Close();
             }
-            else
+            else if (!UseInternet)
             {
                 DirectoryList = new Directory[0];
             }
@@ -326,8 +326,9 @@ namespace Selector.Classes
             // and 12.
             Array.Copy(BitConverter.GetBytes((UInt32)(version.Major)), 0, headerBuf, 0, 4);
             Array.Copy(BitConverter.GetBytes((UInt32)(version.Minor)), 0, headerBuf, 4, 4);
-            Array.Copy(BitConverter.GetBytes((UInt32)(version.Build)), 0, headerBuf, 8, 4);
-            Array.Copy(BitConverter.GetBytes((UInt32)(version.Revision)), 0, headerBuf, 12, 4);
+            // A version without build or revision (-1) stores 0 there, which ReadFile can parse.
+            Array.Copy(BitConverter.GetBytes((UInt32)Math.Max(version.Build, 0)), 0, headerBuf, 8, 4);
+            Array.Copy(BitConverter.GetBytes((UInt32)Math.Max(version.Revision, 0)), 0, headerBuf, 12, 4);
 
             using (FileStream fs = new FileStream(filePath, FileMode.Create))
             {
@@ -481,6 +482,7 @@ namespace Selector.Classes
             var res = new Dictionary<Guid, Dictionary<string, ProjectItem>>();
             res.Add(DirectoryIdInterface, new Dictionary<string, ProjectItem>());
             res.Add(DirectoryIdComplaint, new Dictionary<string, ProjectItem>());
+            res.Add(DirectoryIdDiagnosis, new Dictionary<string, ProjectItem>());
             res.Add(DirectoryIdOrganGroup, new Dictionary<string, ProjectItem>());
             res.Add(DirectoryIdOrgan, new Dictionary<string, ProjectItem>());
             res.Add(DirectoryIdProducer, new Dictionary<string, ProjectItem>());
@@ -497,6 +499,11 @@ namespace Selector.Classes
             foreach (var itm in result[DirectoryIdComplaint].Values)
             {
                 res[DirectoryIdComplaint].Add(itm.Key, itm);
+            }
+
+            foreach (var itm in result[DirectoryIdDiagnosis].Values)
+            {
+                res[DirectoryIdDiagnosis].Add(itm.Key, itm);
             }
 
             foreach (var itm in result[DirectoryIdOrganGroup].Values)
@@ -536,6 +543,7 @@ namespace Selector.Classes
 
             result.Remove(DirectoryIdInterface);
             result.Remove(DirectoryIdComplaint);
+            result.Remove(DirectoryIdDiagnosis);
             result.Remove(DirectoryIdOrganGroup);
             result.Remove(DirectoryIdOrgan);
             result.Remove(DirectoryIdProducer);
