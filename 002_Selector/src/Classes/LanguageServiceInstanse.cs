@@ -22,7 +22,7 @@ namespace Selector.Classes
 
         private static Directory[] DirectoryList { get; set; }
 
-        private static Dictionary<Guid, Dictionary<string, ProjectItem>> LanguageData { get; set; }
+        private static Dictionary<Guid, Dictionary<string, ProjectItem>> LanguageData { get; set; } = new Dictionary<Guid, Dictionary<string, ProjectItem>>();
 
         public static string EncryptionSalt { get; set; }
 
@@ -104,8 +104,9 @@ namespace Selector.Classes
         }
 
         /// <summary>
-        /// Offline, this always returns an empty list. Online, the first server result is cached
-        /// for the life of the process and only languages with a nonzero ActiveField are kept.
+        /// Offline, or when the server can't be reached, this returns an empty list. Online, the
+        /// first server result is cached for the life of the process and only languages with a
+        /// nonzero ActiveField are kept.
         /// </summary>
         public static Language[] GetLanguageList()
         {
@@ -117,8 +118,17 @@ namespace Selector.Classes
             if (LanguageList == null)
             {
                 var client = new InfoServiceClient();
-                var list = client.GetLanguageList();
-                client.Close();
+                Language[] list;
+                try
+                {
+                    list = client.GetLanguageList();
+                    client.Close();
+                }
+                catch
+                {
+                    client.Abort();
+                    list = new Language[0];
+                }
                 var newList = new List<Language>();
                 foreach (var item in list)
                 {
@@ -137,8 +147,16 @@ namespace Selector.Classes
             if (DirectoryList == null && UseInternet)
             {
                 var client = new InfoServiceClient();
-                DirectoryList = client.GetDirectoryList();
-                client.Close();
+                try
+                {
+                    DirectoryList = client.GetDirectoryList();
+                    client.Close();
+                }
+                catch
+                {
+                    client.Abort();
+                    DirectoryList = new Directory[0];
+                }
             }
             else if (!UseInternet)
             {
@@ -577,11 +595,27 @@ namespace Selector.Classes
                 bw.DoWork += (object sender, DoWorkEventArgs e) =>
                 {
                     InfoServiceClient client = new InfoServiceClient();
-                    langData = client.GetLanguage(LanguageServiceInstanse.ProjectId, languageId);
-                    client.Close();
+                    try
+                    {
+                        langData = client.GetLanguage(LanguageServiceInstanse.ProjectId, languageId);
+                        client.Close();
+                    }
+                    catch
+                    {
+                        client.Abort();
+                        throw;
+                    }
                 };
                 bw.RunWorkerCompleted += (object sender, RunWorkerCompletedEventArgs e) =>
                 {
+                    // Nothing is stored when the download failed.
+                    if (e.Error != null)
+                    {
+                        waitForm.Close();
+                        System.Windows.MessageBox.Show(e.Error.Message);
+                        return;
+                    }
+
                     Dictionary<Guid, List<ProjectItem>> directoryDictionary = new Dictionary<Guid, List<ProjectItem>>();
                     foreach (var dir in langData.DirectoryList)
                     {
@@ -638,9 +672,8 @@ namespace Selector.Classes
         /// <returns>Форматирующая строка</returns>
         public static string GetInterfaceString(string key)
         {
-            // LanguageData is null until a language has loaded, so every lookup method requires a
-            // prior successful load. A missing directory or key yields an empty string rather than
-            // an exception.
+            // LanguageData is empty until a language has loaded. A missing directory or key yields
+            // an empty string rather than an exception.
             if (!LanguageData.ContainsKey(DirectoryIdInterface))
             {
                 return string.Empty;
