@@ -205,27 +205,35 @@ namespace Selector
             var request = WebRequest.Create("http://updates.example/Release/selector/Updater/updater.ver");
             Version latestUpdaterVersion;
 
-            using (WebResponse response = request.GetResponse())
-            using (Stream stream = response.GetResponseStream())
-            using (StreamReader reader = new StreamReader(stream))
+            // An update host that is down or answers something else skips the update.
+            try
             {
-                latestUpdaterVersion = new Version(reader.ReadToEnd());
+                using (WebResponse response = request.GetResponse())
+                using (Stream stream = response.GetResponseStream())
+                using (StreamReader reader = new StreamReader(stream))
+                {
+                    latestUpdaterVersion = new Version(reader.ReadToEnd());
 
-                // do not check if file same
-                if (latestUpdaterVersion <= currentUpdaterVersion)
-                    return;
+                    // do not check if file same
+                    if (latestUpdaterVersion <= currentUpdaterVersion)
+                        return;
+                }
+
+                // download latest updater (over TLS: it is run later)
+                var tempUpdaterVersion = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetTempFileName());
+
+                using (var updateDownload = new WebClient())
+                    updateDownload.DownloadFile(string.Format("https://updates.example/Release/selector/Updater/Updater_{0}.exe", latestUpdaterVersion.ToString(2)),
+                                                tempUpdaterVersion);
+
+                //update self-updater
+                System.IO.File.Copy(tempUpdaterVersion, updatePath, true);
+                System.IO.File.Delete(tempUpdaterVersion);
             }
-
-            // download latest updater
-            var tempUpdaterVersion = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetTempFileName());
-
-            using (var updateDownload = new WebClient())
-                updateDownload.DownloadFile(string.Format("http://updates.example/Release/selector/Updater/Updater_{0}.exe", latestUpdaterVersion.ToString(2)),
-                                            tempUpdaterVersion);
-
-            //update self-updater
-            System.IO.File.Copy(tempUpdaterVersion, updatePath, true);
-            System.IO.File.Delete(tempUpdaterVersion);
+            catch
+            {
+                return;
+            }
         }
 
         private static bool CheckAppVersionUpdate()
@@ -233,21 +241,29 @@ namespace Selector
             var curAssembly = System.Reflection.Assembly.GetExecutingAssembly();
             var currentApplicationVersion = curAssembly.GetName().Version;
             var webrequest = WebRequest.Create("http://updates.example/Release/selector/Updater/assembly.ver");
-            using (WebResponse webResponse = webrequest.GetResponse())
-            using (Stream stream = webResponse.GetResponseStream())
-            using (StreamReader reader = new StreamReader(stream))
+            // An update host that is down or answers something else offers no update.
+            try
             {
-                var latestApplicationVersion = new Version(reader.ReadToEnd());
+                using (WebResponse webResponse = webrequest.GetResponse())
+                using (Stream stream = webResponse.GetResponseStream())
+                using (StreamReader reader = new StreamReader(stream))
+                {
+                    var latestApplicationVersion = new Version(reader.ReadToEnd());
 
-                // do not check if file same
-                if (latestApplicationVersion <= currentApplicationVersion)
-                    return false;
+                    // do not check if file same
+                    if (latestApplicationVersion <= currentApplicationVersion)
+                        return false;
 
-                var win = new UpdateInfoWindow(latestApplicationVersion);
+                    var win = new UpdateInfoWindow(latestApplicationVersion);
 
-                bool? res = win.ShowDialog();
-                if (res == null || (bool)!res)
-                    return false;
+                    bool? res = win.ShowDialog();
+                    if (res == null || (bool)!res)
+                        return false;
+                }
+            }
+            catch
+            {
+                return false;
             }
 
 
