@@ -17,9 +17,9 @@ namespace Selector
 
         public DateTime ClientBornDate
         {
-            // With no date picked this is the current time, which fails the check below and makes
-            // the user pick a date.
-            get { return DateBirth.SelectedDate ?? DateTime.Now; }
+            // With no date picked this is the latest possible time, which fails the check below
+            // and makes the user pick a date.
+            get { return DateBirth.SelectedDate ?? DateTime.MaxValue; }
         }
 
         public byte ClientSex
