@@ -195,16 +195,23 @@ namespace Selector
         }
         /// <summary>
         /// Runs on the UI thread after the reveal ends, whether it finished or IsShutdown stopped
-        /// it. One timestamp is shared by every record of this scan. The full loaded m_processList
-        /// and m_gardanexList are saved, not just the filtered arrays.
+        /// it; a reveal that failed is shown and nothing is saved. One timestamp is shared by every
+        /// record of this scan. The full loaded m_processList and m_gardanexList are saved, not
+        /// just the filtered arrays.
         /// </summary>
         private void resultShowWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ScanProgress.Value = ScanProgress.Maximum;
             PauseButton.IsEnabled = false;
-            SelectionButton.IsEnabled = true;
+            SensorTimer.Stop();
+            SelectionButton.IsEnabled = e.Error == null;
             ScanListStoryboard.Stop();
             GradientStoryboard.Stop();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             var now = DateTime.Now;
             // Makes sure the patient's lists exist before entries are appended to them.
             if (!DbLess.ProcessData.ContainsKey(Patient.Id))
@@ -261,7 +268,7 @@ namespace Selector
                 Thread.Sleep(random.Next(ResultShowInterval));
                 // While paused, by the user or by the sensor timer, the loop keeps sleeping and
                 // consumes nothing. Progress freezes until the storyboard resumes.
-                if (ScanListStoryboard.GetIsPaused())
+                if (Dispatcher.Invoke(() => ScanListStoryboard.GetIsPaused()))
                     continue;
                 if (calculatedProcessList.Count > 0)
                 {
@@ -319,13 +326,21 @@ namespace Selector
             }
         }
         /// <summary>
-        /// Reveal starts only after calculation so it reads finished arrays. It is skipped if the
-        /// window was closed meanwhile.
+        /// Reveal starts only after calculation so it reads finished arrays. It is skipped, and the
+        /// scan stopped, if the window was closed meanwhile or the calculation failed (shown).
         /// </summary>
         private void calcBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (IsShutdown)
+            if (IsShutdown || e.Error != null)
+            {
+                SensorTimer.Stop();
+                PauseButton.IsEnabled = false;
+                ScanListStoryboard.Stop();
+                GradientStoryboard.Stop();
+                if (e.Error != null)
+                    MessageBox.Show(e.Error.Message);
                 return;
+            }
             resultShowWorker.RunWorkerAsync();
         }
         /// <summary>
@@ -1054,7 +1069,8 @@ namespace Selector
         /// <summary>
         /// Polls the device once a second. When either hand sensor reports not OK, the animations
         /// pause, and with them the reveal loop. Manual pause is then disabled until both sensors
-        /// are OK again. Errors are shown but keep the timer running.
+        /// are OK again. An error is shown with the timer stopped, which runs on while the scan
+        /// does.
         /// </summary>
         private void SensorTimer_Tick(object sender, EventArgs e)
         {
@@ -1094,7 +1110,10 @@ namespace Selector
             }
             catch (Exception ex)
             {
+                SensorTimer.Stop();
                 MessageBox.Show(ex.Message);
+                if (calcBackgroundWorker.IsBusy || resultShowWorker.IsBusy)
+                    SensorTimer.Start();
             }
         }
 
