@@ -386,7 +386,9 @@ namespace Selector
             // changes every patient's chart.
             var rnd = new Random(Classes.Utils.GetPatientHash(p));
 
-            // Both samples are read from disk on each call.
+            // Both samples are read from disk on each call; the previous ones are released first.
+            TopGradientSample?.Dispose();
+            BottomGradientSample?.Dispose();
             TopGradientSample = (Bitmap)System.Drawing.Image.FromFile("data\\TopGradientSample.jpg");
             BottomGradientSample = (Bitmap)System.Drawing.Image.FromFile("data\\BotomGradientSample.jpg");
 

@@ -293,6 +293,9 @@ namespace Selector
             // then stays where it was last set.
             TestStoryboard.Stop();
             TestMarker.Opacity = 0;
+            // Remedies skipped after the last listed one count too, so every bar ends full.
+            foreach (var test in ObservableTestList)
+                test.SetDone(100);
         }
     }
 }
