@@ -152,7 +152,16 @@ namespace ft
                 throw new IOException();
             }
 
-            SetPortConfig();
+            // A port that can't be configured is closed again, so a later Open configures it.
+            try
+            {
+                SetPortConfig();
+            }
+            catch
+            {
+                FtdiDriver.Close();
+                throw;
+            }
         }
 
         /// <summary>
