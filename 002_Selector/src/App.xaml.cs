@@ -275,7 +275,16 @@ namespace Selector
                 WorkingDirectory = System.IO.Path.GetDirectoryName(curAssembly.Location),
                 UseShellExecute = true
             };
-            System.Diagnostics.Process.Start(startInfo);
+            // Updater.exe is missing when its download failed: the program goes on without the update.
+            try
+            {
+                System.Diagnostics.Process.Start(startInfo);
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Exception", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return false;
+            }
 
             return true;                                           
         }
