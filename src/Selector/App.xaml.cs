@@ -220,15 +220,15 @@ namespace Selector
                 }
 
                 // download latest updater (over TLS: it is run later)
-                var tempUpdaterVersion = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetTempFileName());
+                var tempUpdaterPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetTempFileName());
 
                 using (var updateDownload = new WebClient())
                     updateDownload.DownloadFile(string.Format("https://updates.example/Release/selector/Updater/Updater_{0}.exe", latestUpdaterVersion.ToString(2)),
-                                                tempUpdaterVersion);
+                                                tempUpdaterPath);
 
                 //update self-updater
-                System.IO.File.Copy(tempUpdaterVersion, updatePath, true);
-                System.IO.File.Delete(tempUpdaterVersion);
+                System.IO.File.Copy(tempUpdaterPath, updatePath, true);
+                System.IO.File.Delete(tempUpdaterPath);
             }
             catch
             {

@@ -467,42 +467,42 @@ namespace Selector
                 if (data >= 1.00f)
                     data = 0.99999;
 
-                byte colorAlpha;
+                byte colorBlue;
                 byte colorRed;
                 byte colorGreen;
                 // Four bands: dark red to red, red to blue, blue to green, green to black.
-                // colorAlpha goes into the blue channel, while opacity is fixed at 255. For
-                // example, data 0.375 gives red 127 and blue 127, truncated by the byte casts.
+                // Opacity is fixed at 255. For example, data 0.375 gives red 127 and blue 127,
+                // truncated by the byte casts.
                 if (data < 0.25f)
                 {
                     colorRed = (byte)(100 + (155.0f * (data / 0.25f)));
                     colorGreen = (byte)(10 - (10.0f * (data / 0.25f)));
-                    colorAlpha = (byte)(10 - (10.0f * (data / 0.25f)));
+                    colorBlue = (byte)(10 - (10.0f * (data / 0.25f)));
                 }
                 else if (data < 0.50f)
                 {
                     colorRed = (byte)(255 - (255.0f * ((data - 0.25) / 0.25)));
                     colorGreen = (byte)(0);
-                    colorAlpha = (byte)(0 + (255.0f * ((data - 0.25) / 0.25)));
+                    colorBlue = (byte)(0 + (255.0f * ((data - 0.25) / 0.25)));
                 }
                 else if (data < 0.75f)
                 {
                     colorRed = (byte)(0);
                     colorGreen = (byte)(0 + (255.0f * ((data - 0.50) / 0.25)));
-                    colorAlpha = (byte)(255 - (255.0f * ((data - 0.50) / 0.25)));
+                    colorBlue = (byte)(255 - (255.0f * ((data - 0.50) / 0.25)));
                 }
                 else
                 {
                     colorRed = (byte)(0);
                     colorGreen = (byte)(255 - (255.0f * ((data - 0.75) / 0.25)));
-                    colorAlpha = (byte)(0);
+                    colorBlue = (byte)(0);
                 }
 
                 var radius = 4;
                 // The arc length follows data, so 0.5 draws half a circle.
                 var angle = Math.PI * 2 * data;
 
-                meridian.Stroke = new SolidColorBrush(Color.FromArgb(255, colorRed, colorGreen, colorAlpha));
+                meridian.Stroke = new SolidColorBrush(Color.FromArgb(255, colorRed, colorGreen, colorBlue));
 
                 // Draws a circle of radius 4 around (5,5), starting at its top and sweeping
                 // clockwise. For data 0.25 the angle is π/2 and the end point is (9.000, 5.000).

@@ -37,7 +37,7 @@ namespace Selector
 
         public ObservableCollection<Medicine> ProcessListObservable { get; set; }
         public ObservableCollection<Medicine> GardanexListObservable { get; set; }
-        private readonly Guid[] ProcessGroupIsList =
+        private readonly Guid[] ProcessGroupIdList =
         {
             new Guid("b0926b50-8167-4eb9-81ee-49f20e861ad3"),
             new Guid("68d6aecc-d5ec-48ff-a98f-ff61dfbf6034"),
@@ -64,9 +64,9 @@ namespace Selector
         private Medicine[] m_calculatedProcessList;
         private Medicine[] m_calculatedGardanexList;
 
-        private Storyboard ScanListStoryboard { get; set; }
+        private Storyboard ScanLineStoryboard { get; set; }
         private Storyboard GradientStoryboard { get; set; }
-        private DoubleAnimation ScanListAnimation { get; set; }
+        private DoubleAnimation ScanLineAnimation { get; set; }
         private DoubleAnimation GradientTopMarkerAnimation { get; set; }
         private DoubleAnimation GradientBottomMarkerAnimation { get; set; }
         private Random GradientRandom { get; set; } 
@@ -205,7 +205,7 @@ namespace Selector
             PauseButton.IsEnabled = false;
             SensorTimer.Stop();
             SelectionButton.IsEnabled = e.Error == null;
-            ScanListStoryboard.Stop();
+            ScanLineStoryboard.Stop();
             GradientStoryboard.Stop();
             if (e.Error != null)
             {
@@ -268,7 +268,7 @@ namespace Selector
                 Thread.Sleep(random.Next(ResultShowInterval));
                 // While paused, by the user or by the sensor timer, the loop keeps sleeping and
                 // consumes nothing. Progress freezes until the storyboard resumes.
-                if (Dispatcher.Invoke(() => ScanListStoryboard.GetIsPaused()))
+                if (Dispatcher.Invoke(() => ScanLineStoryboard.GetIsPaused()))
                     continue;
                 if (calculatedProcessList.Count > 0)
                 {
@@ -335,7 +335,7 @@ namespace Selector
             {
                 SensorTimer.Stop();
                 PauseButton.IsEnabled = false;
-                ScanListStoryboard.Stop();
+                ScanLineStoryboard.Stop();
                 GradientStoryboard.Stop();
                 if (e.Error != null)
                     MessageBox.Show(e.Error.Message);
@@ -351,7 +351,7 @@ namespace Selector
         private void calcBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             LoadOrganList();
-            m_processList = SelectProcessList(ProcessGroupIsList);
+            m_processList = SelectProcessList(ProcessGroupIdList);
             m_gardanexList = SelectProcessList(GardanexGroupIdList);
             CalcPfreeTable();
             CalcOrganGraphList();
@@ -454,20 +454,20 @@ namespace Selector
         {
             GradientRandom = new Random(Utils.GetPatientHash(Patient));
             PieRandom = new Random(Utils.GetPatientHash(Patient));
-            // Setup ScanList 
-            ScanListAnimation = new DoubleAnimation
+            // Setup ScanLine 
+            ScanLineAnimation = new DoubleAnimation
             {
                 From = -10,
                 To = 100,
                 Duration = ScanLineAnimationDuration,
             };
-            ScanListStoryboard = new Storyboard();
-            ScanListStoryboard.Children.Add(ScanListAnimation);
-            ScanListStoryboard.AutoReverse = true;
-            ScanListStoryboard.RepeatBehavior = RepeatBehavior.Forever;
-            Storyboard.SetTarget(ScanListAnimation, ScanLine);
-            Storyboard.SetTargetProperty(ScanListAnimation, new PropertyPath(TopProperty));
-            ScanListStoryboard.Begin();
+            ScanLineStoryboard = new Storyboard();
+            ScanLineStoryboard.Children.Add(ScanLineAnimation);
+            ScanLineStoryboard.AutoReverse = true;
+            ScanLineStoryboard.RepeatBehavior = RepeatBehavior.Forever;
+            Storyboard.SetTarget(ScanLineAnimation, ScanLine);
+            Storyboard.SetTargetProperty(ScanLineAnimation, new PropertyPath(TopProperty));
+            ScanLineStoryboard.Begin();
             // The marker starts just off the left edge and stops at 0..(100 - width - 1) in canvas
             // units, so it stays inside the 100-wide gradient.
             GradientTopMarkerAnimation = new DoubleAnimation
@@ -552,15 +552,15 @@ namespace Selector
         /// </summary>
         private void Pause_OnClick(object sender, RoutedEventArgs e)
         {
-            if (ScanListStoryboard == null || GradientStoryboard == null)
+            if (ScanLineStoryboard == null || GradientStoryboard == null)
                 return;
-            if (ScanListStoryboard.GetIsPaused())
+            if (ScanLineStoryboard.GetIsPaused())
             {
-                ScanListStoryboard.Resume();
+                ScanLineStoryboard.Resume();
             }
             else
             {
-                ScanListStoryboard.Pause();
+                ScanLineStoryboard.Pause();
             }
             if (GradientStoryboard.GetIsPaused())
             {
@@ -1081,13 +1081,13 @@ namespace Selector
                 if (response.ResultCode != 0)
                     return;
                 var status = new DeviceStatus(response.DataBlock);
-                if (ScanListStoryboard == null || GradientStoryboard == null)
+                if (ScanLineStoryboard == null || GradientStoryboard == null)
                     return;
                 if (status.IsSensorOk1 && status.IsSensorOk2)
                 {
-                    if (ScanListStoryboard.GetIsPaused())
+                    if (ScanLineStoryboard.GetIsPaused())
                     {
-                        ScanListStoryboard.Resume();
+                        ScanLineStoryboard.Resume();
                     }
                     if (GradientStoryboard.GetIsPaused())
                     {
@@ -1097,9 +1097,9 @@ namespace Selector
                 }
                 else
                 {
-                    if (!ScanListStoryboard.GetIsPaused())
+                    if (!ScanLineStoryboard.GetIsPaused())
                     {
-                        ScanListStoryboard.Pause();
+                        ScanLineStoryboard.Pause();
                     }
                     if (!GradientStoryboard.GetIsPaused())
                     {

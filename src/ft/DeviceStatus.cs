@@ -27,7 +27,7 @@ namespace ft
         /// <summary>
         /// Произошло короткое замыкание частоты
         /// </summary>
-        public bool IsFreqShortСircuit { get; set; }  
+        public bool IsFreqShortCircuit { get; set; }  
         /// <summary>
         ///Присутствия наушников с датчиком (режим тонального радиомаяка или мелкой рыбы)
         /// </summary>
@@ -89,7 +89,7 @@ namespace ft
             IsActive = ba.Get(0);
             IsBlocked = ba.Get(1);
             IsFreqConnected = ba.Get(2);
-            IsFreqShortСircuit = ba.Get(3);
+            IsFreqShortCircuit = ba.Get(3);
             IsPhonesActive = ba.Get(4);
             IsRadioModule = ba.Get(5);
             IsTestMode = ba.Get(6);
