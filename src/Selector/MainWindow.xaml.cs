@@ -119,13 +119,12 @@ namespace Selector
             var result = create.ShowDialog();
 
             // Returns both on Cancel and on a null dialog result.
-            if (result != true || !result.Value)
+            if (result != true)
                 return;
 
-            Guid id = Guid.NewGuid();
             Classes.Patient newPatient = new Classes.Patient
             {
-                Id = id,
+                Id = Guid.NewGuid(),
                 Fio = create.ClientFio,
                 Sex = create.ClientSex,
                 BornDate = create.ClientBornDate
@@ -482,20 +481,20 @@ namespace Selector
                 else if (data < 0.50f)
                 {
                     colorRed = (byte)(255 - (255.0f * ((data - 0.25) / 0.25)));
-                    colorGreen = (byte)(0);
+                    colorGreen = 0;
                     colorBlue = (byte)(0 + (255.0f * ((data - 0.25) / 0.25)));
                 }
                 else if (data < 0.75f)
                 {
-                    colorRed = (byte)(0);
+                    colorRed = 0;
                     colorGreen = (byte)(0 + (255.0f * ((data - 0.50) / 0.25)));
                     colorBlue = (byte)(255 - (255.0f * ((data - 0.50) / 0.25)));
                 }
                 else
                 {
-                    colorRed = (byte)(0);
+                    colorRed = 0;
                     colorGreen = (byte)(255 - (255.0f * ((data - 0.75) / 0.25)));
-                    colorBlue = (byte)(0);
+                    colorBlue = 0;
                 }
 
                 var radius = 4;

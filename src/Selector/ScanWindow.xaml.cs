@@ -418,7 +418,7 @@ namespace Selector
                 var b = (graph[i + 9] - B[i]) * (graph[i + 9] - B[i]);
                 result += a + b;
             }
-            return 1 * (organ != null ? organ.Pack : 1) * Math.Sqrt(result) / 4.242;
+            return (organ != null ? organ.Pack : 1) * Math.Sqrt(result) / 4.242;
         }
         private Dictionary<Guid, Medicine> SelectProcessList(Guid[] groupIdList)
         {
@@ -505,10 +505,10 @@ namespace Selector
         {
             var topMarkerPosition     = GradientTopMarkerAnimation.To;
             var bottomMarkerPosition  = GradientBottomMarkerAnimation.To;
-            int topColorX     = ((int?)(TopGradientSample.Width * topMarkerPosition) / 100).Value;
+            int topColorX     = (int)(TopGradientSample.Width * topMarkerPosition.Value) / 100;
             int topColorY     = TopGradientSample.Height / 2;
             var topColor       = TopGradientSample.GetPixel(topColorX, topColorY);
-            int bottomColorX  = ((int?)(BottomGradientSample.Width * bottomMarkerPosition) / 100).Value;
+            int bottomColorX  = (int)(BottomGradientSample.Width * bottomMarkerPosition.Value) / 100;
             int bottomColorY  = BottomGradientSample.Height / 2;
             var bottomColor    = BottomGradientSample.GetPixel(bottomColorX, bottomColorY); 
             // All bands share 100 units of height. With 3 bands already present, each becomes 25,
@@ -905,11 +905,9 @@ namespace Selector
             // following one.
             for (var i = 0; i < 3; i++)
             {
-                KeyValuePair<Guid, double> result;
-                var keys = nastr.Keys;
                 var currentMax = double.MinValue;
                 var currentMaxIndex = Guid.Empty;
-                foreach (var key in keys)
+                foreach (var key in nastr.Keys)
                 {
                     if (nastr[key] > currentMax)
                     {
@@ -918,8 +916,7 @@ namespace Selector
                     }
                 }
                 nastr.Remove(currentMaxIndex);
-                result = new KeyValuePair<Guid, double>(currentMaxIndex, currentMax);
-                sb.AppendLine(GetMeridianNastroenie(result.Key));
+                sb.AppendLine(GetMeridianNastroenie(currentMaxIndex));
             }
             this.nastr.Text = sb.ToString();
 

@@ -229,7 +229,7 @@ namespace ft
             uint bytesRead = 0;
             Packet packet = new Packet();
 
-            byte[] buffer = new byte[8];
+            byte[] buffer = new byte[Packet.HeadSize];
 
             FtdiStatus = FtdiDriver.Read(buffer, (uint)buffer.Length, ref bytesRead);
 
